@@ -37,6 +37,8 @@ namespace oem_cleaner
         private static extern int GetForegroundWindow();
         [DllImport("user32.dll", SetLastError = true)]
         private static extern IntPtr GetWindowThreadProcessId(IntPtr hwnd, ref IntPtr lpdwProcessId);
+        [DllImport("user32.dll")]
+        private static extern bool SetForegroundWindow(IntPtr hWnd);
 
         [DllImport("KERNEL32.DLL", EntryPoint = "SetProcessWorkingSetSize", SetLastError = true,
             CallingConvention = CallingConvention.StdCall)]
@@ -69,11 +71,6 @@ namespace oem_cleaner
                 }
                 c = 2000;
             }
-        }
-
-        private bool SetForegroundWindow(IntPtr hWnd)
-        {
-            return false;
         }
 
         public void FocusWindow(string ProcessName)
