@@ -119,8 +119,7 @@ namespace oem_cleaner
         }
 
         /// <summary>
-        /// This is attached to MouseClick, so a single click of either button on the tray icon
-        /// brings the window back.
+        /// A double click of either button on the tray icon brings the window back.
         /// </summary>
         private void NotifyIcon1_MouseDoubleClick(object sender, MouseEventArgs e)
         {

@@ -272,17 +272,16 @@ namespace oem_cleaner
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                // This handler is subscribed to MouseClick, not MouseDoubleClick.
                 MouseEventHandler obj = NotifyIcon1_MouseDoubleClick;
                 if (withEventsField_NotifyIcon1 != null)
                 {
-                    withEventsField_NotifyIcon1.MouseClick -= obj;
+                    withEventsField_NotifyIcon1.MouseDoubleClick -= obj;
                 }
 
                 withEventsField_NotifyIcon1 = value;
                 if (withEventsField_NotifyIcon1 != null)
                 {
-                    withEventsField_NotifyIcon1.MouseClick += obj;
+                    withEventsField_NotifyIcon1.MouseDoubleClick += obj;
                 }
             }
         }

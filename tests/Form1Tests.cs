@@ -1,5 +1,9 @@
 using System;
+using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.CompilerServices;
@@ -33,11 +37,17 @@ namespace oem_cleaner.Tests
             }
         }
 
-        /// <summary>The lines of the helper stand-in's log, once it holds count runs or ten seconds
-        /// have passed, and half a second more for a run too many.</summary>
-        private static string[] HelperRuns(int count)
+        /// <summary>Raises an event through its control's own On method, which is not public.</summary>
+        private static void Raise(object control, string method, EventArgs e)
         {
-            for (int i = 0; i < 100 && (!File.Exists(Log) || File.ReadAllLines(Log).Length < count); i++)
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>The lines of the helper stand-in's log, once it holds a run or ten seconds have
+        /// passed, and half a second more for a run too many.</summary>
+        private static string[] HelperRuns()
+        {
+            for (int i = 0; i < 100 && !File.Exists(Log); i++)
             {
                 Thread.Sleep(100);
             }
@@ -57,14 +67,14 @@ namespace oem_cleaner.Tests
                 Assert.NotNull(form.Icon);
             }
         }
-    
+
         [Fact]
         public void CleanButtonRunsTheHelper()
         {
             using (Form1 form = Start())
             {
                 form.Button1.PerformClick();
-                Assert.Equal(new[] { "workingsets /Tray" }, HelperRuns(1));
+                Assert.Equal(new[] { "workingsets /Tray" }, HelperRuns());
             }
         }
 
@@ -85,8 +95,101 @@ namespace oem_cleaner.Tests
                 Assert.Equal("2", form.Label1.Text);
                 Pump(() => Conversions.ToInteger(form.c) > 170);
                 Assert.InRange(Conversions.ToInteger(form.c), 1900, 2000);
-                Assert.Equal(new[] { "workingsets /Tray" }, HelperRuns(1));
+                Assert.Equal(new[] { "workingsets /Tray" }, HelperRuns());
             }
+        }
+
+        [Fact]
+        public void AutoToggleStopsOrRunsTheCountdownAndStepsTheTitle()
+        {
+            using (Form1 form = Start())
+            {
+                form.CheckBox1.Checked = false;
+                foreach (string cross in new[] { "✗", "✘", "✗" })
+                {
+                    Raise(form.Timer3, "OnTick", EventArgs.Empty);
+                    Assert.Equal(cross + "\u200A OEM Cleaner", form.Text);
+                }
+                Assert.False(form.Timer1.Enabled);
+                Assert.Equal(Color.Red, form.CheckBox1.ForeColor);
+
+                form.CheckBox1.Checked = true;
+                foreach (string moon in new[] { "🌕", "🌖", "🌗", "🌘", "🌑", "🌒", "🌓", "🌔", "🌕", "🌕", "🌖" })
+                {
+                    Raise(form.Timer3, "OnTick", EventArgs.Empty);
+                    Assert.Equal(moon + " OEM Cleaner", form.Text);
+                }
+                Assert.True(form.Timer1.Enabled);
+                Assert.Equal(Color.LightGreen, form.CheckBox1.ForeColor);
+            }
+        }
+
+        [Fact]
+        public void TrayIconShowsTheWindowOnADoubleClickOnly()
+        {
+            using (Form1 form = Start())
+            {
+                form.Hide();
+                form.WindowState = FormWindowState.Minimized;
+                Raise(form.NotifyIcon1, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.Equal(0d, form.Opacity);
+                Raise(form.NotifyIcon1, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                Assert.True(form.Visible);
+                Assert.Equal(FormWindowState.Normal, form.WindowState);
+                Assert.Equal(1d, form.Opacity);
+            }
+        }
+
+        [Fact]
+        public void MinimizingMakesTheWindowTransparentAndNormal()
+        {
+            using (Form1 form = Start())
+            {
+                form.Opacity = 1d;
+                form.WindowState = FormWindowState.Minimized;
+                Pump(() => form.Opacity == 0d);
+                Assert.Equal(FormWindowState.Normal, form.WindowState);
+                Assert.Equal(0d, form.Opacity);
+            }
+        }
+
+        [Fact]
+        public void AboutButtonSaysWhoMadeTheTool()
+        {
+            string said = null;
+            using (Form1 form = Start())
+            using (var closer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                closer.Tick += (sender, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (box != null)
+                    {
+                        said = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                        box.Close();
+                    }
+                };
+                closer.Start();
+                form.Button2.PerformClick();
+            }
+            Assert.Equal("tool by obrevan", said);
+        }
+
+        [Fact]
+        public void MemoryFlushCollectsGarbage()
+        {
+            using (Form1 form = Start())
+            {
+                WeakReference garbage = Garbage();
+                Raise(form.Timer4, "OnTick", EventArgs.Empty);
+                Assert.False(garbage.IsAlive);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static WeakReference Garbage()
+        {
+            return new WeakReference(new object());
         }
     }
 }
