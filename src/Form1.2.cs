@@ -237,7 +237,14 @@ namespace oem_cleaner
             GC.WaitForPendingFinalizers();
             if (Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
-                SetProcessWorkingSetSize32Bit(Process.GetCurrentProcess().Handle, -1, -1);
+                if (Environment.Is64BitProcess)
+                {
+                    SetProcessWorkingSetSize64Bit(Process.GetCurrentProcess().Handle, -1, -1);
+                }
+                else
+                {
+                    SetProcessWorkingSetSize32Bit(Process.GetCurrentProcess().Handle, -1, -1);
+                }
             }
         }
 
