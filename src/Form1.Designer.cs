@@ -3,10 +3,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using System.Runtime.Remoting.Messaging;
-using System.Security.Policy;
 using System.Windows.Forms;
-using oem_cleaner.My;
 
 namespace oem_cleaner
 {
@@ -177,7 +174,7 @@ namespace oem_cleaner
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = SystemColors.ControlDarkDark;
-            this.BackgroundImage = (Image)My.Resources.Resources.istockphoto_498478219_170667a;
+            this.BackgroundImage = My.Resources.Resources.istockphoto_498478219_170667a;
             this.BackgroundImageLayout = ImageLayout.Center;
             this.ClientSize = new Size(241, 103);
             this.Controls.Add(this.Button2);
