@@ -13,20 +13,20 @@ namespace oem_cleaner
 {
     public partial class Form1
     {
-        public object c;
-        public string tick;
-        public string ticc;
+        public object countdown;
+        public string moonPhase;
+        public string crossBlink;
 
         /// <summary>
-        /// Fields are set before InitializeComponent, so c already holds 2000 when the timers start
-        /// ticking.
+        /// Fields are set before InitializeComponent, so countdown already holds 2000 when the
+        /// timers start ticking.
         /// </summary>
         public Form1()
         {
             Load += Form1_Load;
-            c = 2000;
-            tick = "0";
-            ticc = "0";
+            countdown = 2000;
+            moonPhase = "0";
+            crossBlink = "0";
             InitializeComponent();
         }
 
@@ -54,21 +54,21 @@ namespace oem_cleaner
         /// </summary>
         private void Timer1_Tick(object sender, EventArgs e)
         {
-            c = Conversions.ToInteger(c) - 1;
+            countdown = Conversions.ToInteger(countdown) - 1;
             // This shows the remaining steps divided by 100, so 2000 displays as 20 and 150
             // displays as 2.
-            Label1.Text = Math.Round(Conversions.ToDouble(c) / 100, 0).ToString();
+            Label1.Text = Math.Round(Conversions.ToDouble(countdown) / 100, 0).ToString();
             // When the count runs out it always restarts at 2000. A clean happens only when auto
             // mode is checked, so unchecking skips a cycle without stopping the countdown.
-            if (Conversions.ToDouble(c) < 2)
+            if (Conversions.ToDouble(countdown) < 2)
             {
                 if (CheckBox1.Checked)
                 {
-                    c = 2000;
+                    countdown = 2000;
                     clean();
                     return;
                 }
-                c = 2000;
+                countdown = 2000;
             }
         }
 
@@ -156,67 +156,67 @@ namespace oem_cleaner
                 Timer1.Start();
                 // The title steps through nine moon phases, and the state wraps from "8" back to
                 // "0".
-                if (Conversions.ToDouble(tick) == 0d)
+                if (Conversions.ToDouble(moonPhase) == 0d)
                 {
                     Text = "🌕 OEM Cleaner";
-                    tick = "1";
+                    moonPhase = "1";
                 }
-                else if (tick == "1")
+                else if (moonPhase == "1")
                 {
                     Text = "🌖 OEM Cleaner";
-                    tick = "2";
+                    moonPhase = "2";
                 }
-                else if (tick == "2")
+                else if (moonPhase == "2")
                 {
                     Text = "🌗 OEM Cleaner";
-                    tick = "3";
+                    moonPhase = "3";
                 }
-                else if (tick == "3")
+                else if (moonPhase == "3")
                 {
                     Text = "🌘 OEM Cleaner";
-                    tick = "4";
+                    moonPhase = "4";
                 }
-                else if (tick == "4")
+                else if (moonPhase == "4")
                 {
                     Text = "🌑 OEM Cleaner";
-                    tick = "5";
+                    moonPhase = "5";
                 }
-                else if (tick == "5")
+                else if (moonPhase == "5")
                 {
                     Text = "🌒 OEM Cleaner";
-                    tick = "6";
+                    moonPhase = "6";
                 }
-                else if (tick == "6")
+                else if (moonPhase == "6")
                 {
                     Text = "🌓 OEM Cleaner";
-                    tick = "7";
+                    moonPhase = "7";
                 }
-                else if (tick == "7")
+                else if (moonPhase == "7")
                 {
                     Text = "🌔 OEM Cleaner";
-                    tick = "8";
+                    moonPhase = "8";
                 }
-                else if (tick == "8")
+                else if (moonPhase == "8")
                 {
                     Text = "🌕 OEM Cleaner";
-                    tick = "0";
+                    moonPhase = "0";
                 }
             }
             else
             {
                 Timer1.Stop();
                 CheckBox1.ForeColor = Color.Red;
-                // ticc alternates between "0" and "1", so the title blinks between two cross marks
-                // while auto mode is off.
-                if (Conversions.ToDouble(ticc) == 0d)
+                // crossBlink alternates between "0" and "1", so the title blinks between two cross
+                // marks while auto mode is off.
+                if (Conversions.ToDouble(crossBlink) == 0d)
                 {
                     Text = "✗\u200A OEM Cleaner";
-                    ticc = "1";
+                    crossBlink = "1";
                 }
-                else if (Conversions.ToDouble(ticc) == 1d)
+                else if (Conversions.ToDouble(crossBlink) == 1d)
                 {
                     Text = "✘\u200A OEM Cleaner";
-                    ticc = "0";
+                    crossBlink = "0";
                 }
             }
         }

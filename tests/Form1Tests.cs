@@ -85,16 +85,16 @@ namespace oem_cleaner.Tests
             {
                 form.Timer3.Stop(); // Timer1 then ticks whether "auto" is checked or not
                 form.CheckBox1.Checked = false;
-                form.c = 2;
-                Pump(() => Conversions.ToInteger(form.c) > 2);
-                Assert.InRange(Conversions.ToInteger(form.c), 1900, 2000);
+                form.countdown = 2;
+                Pump(() => Conversions.ToInteger(form.countdown) > 2);
+                Assert.InRange(Conversions.ToInteger(form.countdown), 1900, 2000);
 
                 form.CheckBox1.Checked = true;
-                form.c = 170;
-                Pump(() => Conversions.ToInteger(form.c) < 170);
+                form.countdown = 170;
+                Pump(() => Conversions.ToInteger(form.countdown) < 170);
                 Assert.Equal("2", form.Label1.Text);
-                Pump(() => Conversions.ToInteger(form.c) > 170);
-                Assert.InRange(Conversions.ToInteger(form.c), 1900, 2000);
+                Pump(() => Conversions.ToInteger(form.countdown) > 170);
+                Assert.InRange(Conversions.ToInteger(form.countdown), 1900, 2000);
                 Assert.Equal(new[] { "workingsets /Tray" }, HelperRuns());
             }
         }
